@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class FlashLocked : MonoBehaviour
+{
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        
+    }
+}

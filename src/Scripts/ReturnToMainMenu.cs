@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class ReturnToMainMenu : MonoBehaviour
+{
+       public void LoadMainMenu()
+    {
+        SceneManager.LoadScene("MainMenu");
+    }
+}

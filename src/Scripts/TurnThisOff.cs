@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class TurnThisOff : MonoBehaviour
+{
+    public void TurnOff()
+    {
+        gameObject.SetActive(false);
+    }
+}
