@@ -1,4 +1,4 @@
-// A short host in the place of Unity's editor and player, not Unity: builds scenes, takes commands, prints.
+// A host in place of Unity's editor and player, not Unity: builds the scenes, takes commands, prints.
 using System;
 using System.Linq;
 using UnityEngine;

@@ -23,11 +23,13 @@ public class SaveDeleteScript : MonoBehaviour
     public void OnEnable()
     {
         ResetButton.ResetOnClick += ResetAllInfo;
+        SaveButton.SaveOnClick += SaveAllInfo;
     }
 
     public void OnDisable()
     {
         ResetButton.ResetOnClick -= ResetAllInfo;
+        SaveButton.SaveOnClick -= SaveAllInfo;
     }
 
     void Start()
@@ -65,6 +67,12 @@ public class SaveDeleteScript : MonoBehaviour
     private void ValueChangeCheck()
     {
         PlayerPrefs.SetString(idName, inputField.text);
+    }
+
+    public void SaveAllInfo()
+    {
+        PlayerPrefs.SetString(idName, currentTextFieldText);
+        PlayerPrefs.Save();
     }
 
     public void ResetAllInfo()
