@@ -84,7 +84,6 @@ public class GameObject : Object
         var components = sceneObjects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).ToList();
         var behaviours = components.OfType<MonoBehaviour>().ToList();
         behaviours.ForEach(b => b.Tick());
-        behaviours.ForEach(b => b.Resume());
         components.OfType<Rigidbody>().Where(r => r.useGravity).ToList().ForEach(r => r.Step());
         behaviours.ForEach(b => b.Send("LateUpdate"));
     }
@@ -139,10 +138,6 @@ public class MonoBehaviour : Component
             routine = Send("Start") as IEnumerator;
         }
         Send("Update");
-    }
-
-    public void Resume()
-    {
         if (routine != null && (waiting -= Time.deltaTime) <= 0)
         {
             waiting = routine.MoveNext() ? (routine.Current as WaitForSeconds)?.seconds ?? 0 : float.MaxValue;
