@@ -97,8 +97,8 @@ static void Build(string scene)
     reset.resetText = Field("Confirm", reset.gameObject, false).textComponent;
     reset.incorrectText = Button<TurnThisOff>("Incorrect", reset.gameObject, "TurnOff").gameObject;
     reset.resetSuccessful = Button<TurnThisOff>("Successful", reset.gameObject, "TurnOff").gameObject;
-    reset.incorrectText.SetActive(false);
-    reset.resetSuccessful.SetActive(false);
+    reset.incorrectText.activeSelf = false;
+    reset.resetSuccessful.activeSelf = false;
     var roll = Button<CreateDice>("Roll", canvas, "WhenClicked");
     roll.DiceStartLocation = new GameObject("DiceStart").transform;
     roll.DiceStartLocation.position = new Vector3(0, 3, 0);
