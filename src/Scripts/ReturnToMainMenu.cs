@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 
 public class ReturnToMainMenu : MonoBehaviour
 {
-       public void LoadMainMenu()
+    public void LoadMainMenu()
     {
         SceneManager.LoadScene("MainMenu");
     }
